@@ -1,0 +1,6 @@
+namespace QuaviNia.XTime.CreditCard.Card.Dtos
+{
+    public class CardConfigDto
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using QuaviNia.XTime.CreditCard.Card.App.Dtos;
+using QuaviNia.XTime.CreditCard.Enum;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
+using Volo.Abp.Application.Dtos;
+
+namespace QuaviNia.XTime.CreditCard.Card.App.Dtos
+{
+    /// <summary>
+    /// 分页请求
+    /// </summary>
+    [Serializable]
+    public class UserCardsPageRequestDto : PagingBase
+    {
+        /// <summary>
+        /// 渠道ID
+        /// </summary>
+        [Required(ErrorMessage = "{0}不能为空。")]
+        public Guid ChannelId { get; set; }
+
+        /// <summary>
+        /// 关键词
+        /// </summary>
+        public string Keyword { get; set; }
+
+        /// <summary>
+        /// 状态
+        /// <value>Normal:正常 Lock:锁定</value>
+        /// </summary>
+        public UserCardStatus? Status { get; set; }
+    }
+}
