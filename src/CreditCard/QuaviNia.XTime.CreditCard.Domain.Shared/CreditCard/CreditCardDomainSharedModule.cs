@@ -1,0 +1,9 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.XTime.CreditCard
+{
+    public class CreditCardDomainSharedModule : AbpModule
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace QuaviNia.XTime.CreditCard.Localization
+{
+    public class CreditCardResource
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.XTime.Site
+{
+    public class SiteApplicationContractsModule : AbpModule
+    {
+
+    }
+}
