@@ -1,11 +1,19 @@
+using System;
+using System.IO;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using QuaviNia.XTime.CreditCard.Card.Admin.Dtos;
+using QuaviNia.XTime.CreditCard.Enum;
+using QuaviNia.XTime.Enum;
 
 namespace QuaviNia.XTime.CreditCard.Tests
 {
     /// <summary>
-    /// The host as Program starts it; tokens are those of appsettings.json.
+    /// The host as Program starts it, on a database of its own; tokens are those of appsettings.json.
     /// </summary>
     public class CreditCardApiFactory : WebApplicationFactory<Program>
     {
@@ -18,6 +26,28 @@ namespace QuaviNia.XTime.CreditCard.Tests
             var client = CreateClient();
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
             return client;
+        }
+
+        public async Task<CreateCardResponseDto> CreateCardAsync(Guid channelId, string code, int sort = 0,
+            Status status = Status.Enable, PeriodValidityType periodValidityType = PeriodValidityType.Day, int periodValidityValue = 1)
+        {
+            var response = await CreateClient(AdminToken).PostAsJsonAsync("api/creditCard/admin/cards", new CreateCardRequestDto
+            {
+                SiteId = Guid.NewGuid(),
+                ChannelId = channelId,
+                Code = code,
+                Name = code + " card",
+                Status = status,
+                PeriodValidityType = periodValidityType,
+                PeriodValidityValue = periodValidityValue,
+                Sort = sort
+            });
+            return (await response.Content.ReadFromJsonAsync<ResponseData<CreateCardResponseDto>>()).Data;
+        }
+
+        protected override void ConfigureWebHost(IWebHostBuilder builder)
+        {
+            builder.UseSetting("ConnectionStrings:Default", "Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db"));
         }
     }
 }

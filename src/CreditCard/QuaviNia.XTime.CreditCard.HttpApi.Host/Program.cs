@@ -2,6 +2,7 @@ using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using QuaviNia.XTime.CreditCard;
+using QuaviNia.XTime.CreditCard.EntityFrameworkCore;
 using QuaviNia.XTime.Identity;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -14,6 +15,11 @@ builder.Services.AddAuthorization();
 builder.Services.AddControllers();
 
 var app = builder.Build();
+
+using (var scope = app.Services.CreateScope())
+{
+    scope.ServiceProvider.GetRequiredService<CreditCardDbContext>().Database.EnsureCreated();
+}
 
 app.UseAuthentication();
 app.UseAuthorization();

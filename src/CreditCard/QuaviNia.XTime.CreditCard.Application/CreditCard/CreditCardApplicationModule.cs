@@ -1,12 +1,24 @@
+using Mapster;
+using Microsoft.Extensions.DependencyInjection;
+using QuaviNia.XTime.CreditCard.Card.Dtos;
+using System.Text.Json;
 using Volo.Abp.Modularity;
 
 namespace QuaviNia.XTime.CreditCard
 {
     [DependsOn(
+        typeof(CreditCardDomainModule),
         typeof(CreditCardApplicationContractsModule)
         )]
     public class CreditCardApplicationModule : AbpModule
     {
-
+        public override void ConfigureServices(IServiceCollection services)
+        {
+            //卡配置以JSON文本保存
+            TypeAdapterConfig.GlobalSettings.NewConfig<string, CardConfigDto>()
+                .MapWith(json => json == null ? null : JsonSerializer.Deserialize<CardConfigDto>(json, (JsonSerializerOptions)null));
+            TypeAdapterConfig.GlobalSettings.NewConfig<CardConfigDto, string>()
+                .MapWith(config => JsonSerializer.Serialize(config, (JsonSerializerOptions)null));
+        }
     }
 }

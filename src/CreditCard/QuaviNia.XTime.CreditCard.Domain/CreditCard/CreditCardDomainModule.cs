@@ -1,0 +1,12 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.XTime.CreditCard
+{
+    [DependsOn(
+        typeof(CreditCardDomainSharedModule)
+        )]
+    public class CreditCardDomainModule : AbpModule
+    {
+
+    }
+}
