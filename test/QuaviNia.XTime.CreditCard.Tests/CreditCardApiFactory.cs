@@ -21,6 +21,10 @@ namespace QuaviNia.XTime.CreditCard.Tests
 
         public const string MemberToken = "member-token";
 
+        public static readonly Guid AdminId = Guid.Parse("3a1f0c2e-0000-4000-8000-000000000001");
+
+        public static readonly Guid MemberId = Guid.Parse("3a1f0c2e-0000-4000-8000-000000000002");
+
         public HttpClient CreateClient(string token)
         {
             var client = CreateClient();

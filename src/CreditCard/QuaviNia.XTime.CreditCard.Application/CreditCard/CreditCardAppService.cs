@@ -1,6 +1,7 @@
 using Mapster;
 using Microsoft.EntityFrameworkCore;
 using QuaviNia.XTime.CreditCard.Card;
+using QuaviNia.XTime.CreditCard.Enum;
 using QuaviNia.XTime.CreditCard.EntityFrameworkCore;
 using QuaviNia.XTime.Enum;
 using System;
@@ -13,6 +14,8 @@ namespace QuaviNia.XTime.CreditCard
     public abstract class CreditCardAppService
     {
         protected const string CardNotFound = "卡不存在。";
+
+        protected const string UserCardNotFound = "会员卡不存在。";
 
         protected CreditCardAppService(CreditCardDbContext dbContext)
         {
@@ -63,6 +66,25 @@ namespace QuaviNia.XTime.CreditCard
             }
 
             return query.OrderBy(c => c.Sort);
+        }
+
+        /// <summary>
+        /// 渠道的会员卡，按关键词（卡名称）和状态筛选，最新的在前
+        /// </summary>
+        protected IQueryable<UserCards> QueryUserCards(Guid channelId, string keyword, UserCardStatus? status)
+        {
+            var query = DbContext.UserCards.Where(u => u.ChannelId == channelId);
+            if (!string.IsNullOrEmpty(keyword))
+            {
+                query = query.Where(u => u.Card.Name.Contains(keyword));
+            }
+
+            if (status.HasValue)
+            {
+                query = query.Where(u => u.Status == status);
+            }
+
+            return query.OrderByDescending(u => u.CreateDate);
         }
     }
 }

@@ -11,5 +11,7 @@ namespace QuaviNia.XTime.CreditCard.EntityFrameworkCore
         }
 
         public DbSet<Cards> Cards { get; set; }
+
+        public DbSet<UserCards> UserCards { get; set; }
     }
 }
