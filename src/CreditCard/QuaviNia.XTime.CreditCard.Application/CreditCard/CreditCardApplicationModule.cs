@@ -1,5 +1,4 @@
 using Mapster;
-using Microsoft.Extensions.DependencyInjection;
 using QuaviNia.XTime.CreditCard.Card.Dtos;
 using System.Text.Json;
 using Volo.Abp.Modularity;
@@ -12,9 +11,9 @@ namespace QuaviNia.XTime.CreditCard
         )]
     public class CreditCardApplicationModule : AbpModule
     {
-        public override void ConfigureServices(IServiceCollection services)
+        static CreditCardApplicationModule()
         {
-            //卡配置以JSON文本保存
+            //卡配置以JSON文本保存（全局映射只配置一次）
             TypeAdapterConfig.GlobalSettings.NewConfig<string, CardConfigDto>()
                 .MapWith(json => json == null ? null : JsonSerializer.Deserialize<CardConfigDto>(json, (JsonSerializerOptions)null));
             TypeAdapterConfig.GlobalSettings.NewConfig<CardConfigDto, string>()
