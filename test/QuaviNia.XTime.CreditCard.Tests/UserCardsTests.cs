@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Threading.Tasks;
@@ -43,6 +44,8 @@ namespace QuaviNia.XTime.CreditCard.Tests
             var page = await client.GetFromJsonAsync<ResponseData<PagedResultDto<UserCardsPageDto>>>($"{Admin}?channelId={channelId}&status=1");
             var row = Assert.Single(page.Data.Items);
             Assert.Equal((id, "member", "ISSUED card"), (row.Id, row.UserName, row.CardName));
+            var member = _factory.CreateClient(CreditCardApiFactory.MemberToken);
+            Assert.Equal(HttpStatusCode.Forbidden, (await member.GetAsync($"{Admin}?channelId={channelId}")).StatusCode);
         }
 
         [Fact]
@@ -60,6 +63,7 @@ namespace QuaviNia.XTime.CreditCard.Tests
             Assert.False((await member.GetFromJsonAsync<ResponseData<App.UserCardsDto>>($"{Self}/{adminsCard}")).Success);
             var page = await member.GetFromJsonAsync<ResponseData<PagedResultDto<App.UserCardsPageDto>>>($"{Self}?channelId={channelId}");
             Assert.Equal(id, Assert.Single(page.Data.Items).Id);
+            Assert.Equal(HttpStatusCode.Unauthorized, (await _factory.CreateClient().GetAsync($"{Self}?channelId={channelId}")).StatusCode);
         }
 
         [Fact]
